@@ -1,0 +1,13 @@
+namespace Language.License
+{
+	/// <summary>
+	/// English licence window title.
+	/// </summary>
+	public class English : Base
+	{
+		public English()
+		{
+			m_Text = "License";
+		}
+	}
+}
