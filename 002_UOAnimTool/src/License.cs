@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Language = UOAnimLibrary.Config.Lang;
 using Config = UOAnimLibrary.Config;
 
 namespace UOAnimTool
@@ -20,7 +19,7 @@ namespace UOAnimTool
 			InitializeComponent();
 			// Set after InitializeComponent so the localized title replaces anything the designer
 			// assigns.
-			this.Text = Language.License.Text;
+			this.Text = Config.Lang.License.Text;
 		}
 
 		protected override void Dispose( bool disposing )
