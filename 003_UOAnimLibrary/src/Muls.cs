@@ -69,7 +69,7 @@ namespace UOAnimLibrary
 				{
 					// Zero or negative sizes make the Bitmap constructor throw; that is caught and
 					// turned into a 1x1 placeholder.
-					bitmap = new Bitmap( wide, high, PixelFormat.Format16bppArgb1555 );
+					bitmap = new Bitmap( wide, high, PixelFormat.Format32bppArgb );
 				}
 				catch
 				{
