@@ -160,45 +160,52 @@ namespace UOAnimLibrary
 			// in the file.
 			xmlTextReader.XmlResolver = null;
 			int i = 0;
-			while ( xmlTextReader.Read() )
+			try
 			{
-				if( xmlTextReader.NodeType == XmlNodeType.Element )
+				while ( xmlTextReader.Read() )
 				{
-					if ( xmlTextReader.LocalName.Equals( "Verdata.mul" ) )
-					{ SourceFile.Verdata = xmlTextReader.ReadString();
-					  i++; }
-					if ( xmlTextReader.LocalName.Equals( "Anim.mul" ) )
-					{ SourceFile.AnimMul = xmlTextReader.ReadString() ;
-					i++;}
-					if ( xmlTextReader.LocalName.Equals( "Anim.idx" ) )
-					{ SourceFile.AnimIdx = xmlTextReader.ReadString(); i++; }
-					if ( xmlTextReader.LocalName.Equals( "Anim2.mul" ) )
-					{ SourceFile.Anim2Mul = xmlTextReader.ReadString(); i++; }
-					if ( xmlTextReader.LocalName.Equals( "Anim2.idx" ) )
-					{ SourceFile.Anim2Idx = xmlTextReader.ReadString(); i++; }
-					if ( xmlTextReader.LocalName.Equals( "Anim3.mul" ) )
-					{ SourceFile.Anim3Mul = xmlTextReader.ReadString(); i++; }
-					if ( xmlTextReader.LocalName.Equals( "Anim3.idx" ) )
-					{ SourceFile.Anim3Idx = xmlTextReader.ReadString(); i++; }
-					if ( xmlTextReader.LocalName.Equals( "Anim4.mul" ) )
-					{ SourceFile.Anim4Mul = xmlTextReader.ReadString(); i++; }
-					if ( xmlTextReader.LocalName.Equals( "Anim4.idx" ) )
-					{ SourceFile.Anim4Idx = xmlTextReader.ReadString(); i++; }
-					if ( xmlTextReader.LocalName.Equals( "Language" ) )
-					{ 
-						string temp = xmlTextReader.ReadString();
-						// An unrecognised language name keeps the current language and does not
-						// count toward the total.
-						if ( temp == "Italian" )
-						{ Lang = new Language.Italian() ; i++; }
-						else if ( temp == "English" )
-						{ Lang = new Language.English() ; i++; }
-						else if ( temp == "Czech" )
-						{ Lang = new Language.Czech() ; i++; }
+					if( xmlTextReader.NodeType == XmlNodeType.Element )
+					{
+						if ( xmlTextReader.LocalName.Equals( "Verdata.mul" ) )
+						{ SourceFile.Verdata = xmlTextReader.ReadString();
+						  i++; }
+						if ( xmlTextReader.LocalName.Equals( "Anim.mul" ) )
+						{ SourceFile.AnimMul = xmlTextReader.ReadString() ;
+						i++;}
+						if ( xmlTextReader.LocalName.Equals( "Anim.idx" ) )
+						{ SourceFile.AnimIdx = xmlTextReader.ReadString(); i++; }
+						if ( xmlTextReader.LocalName.Equals( "Anim2.mul" ) )
+						{ SourceFile.Anim2Mul = xmlTextReader.ReadString(); i++; }
+						if ( xmlTextReader.LocalName.Equals( "Anim2.idx" ) )
+						{ SourceFile.Anim2Idx = xmlTextReader.ReadString(); i++; }
+						if ( xmlTextReader.LocalName.Equals( "Anim3.mul" ) )
+						{ SourceFile.Anim3Mul = xmlTextReader.ReadString(); i++; }
+						if ( xmlTextReader.LocalName.Equals( "Anim3.idx" ) )
+						{ SourceFile.Anim3Idx = xmlTextReader.ReadString(); i++; }
+						if ( xmlTextReader.LocalName.Equals( "Anim4.mul" ) )
+						{ SourceFile.Anim4Mul = xmlTextReader.ReadString(); i++; }
+						if ( xmlTextReader.LocalName.Equals( "Anim4.idx" ) )
+						{ SourceFile.Anim4Idx = xmlTextReader.ReadString(); i++; }
+						if ( xmlTextReader.LocalName.Equals( "Language" ) )
+						{ 
+							string temp = xmlTextReader.ReadString();
+							// An unrecognised language name keeps the current language and does not
+							// count toward the total.
+							if ( temp == "Italian" )
+							{ Lang = new Language.Italian() ; i++; }
+							else if ( temp == "English" )
+							{ Lang = new Language.English() ; i++; }
+							else if ( temp == "Czech" )
+							{ Lang = new Language.Czech() ; i++; }
+						}
 					}
 				}
 			}
-			xmlTextReader.Close();
+			finally
+			{
+				// Closed on a malformed file too, so the handle on config.xml is not left open.
+				xmlTextReader.Close();
+			}
 			if (i == 10)
 				return true;
 			else 
