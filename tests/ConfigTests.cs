@@ -76,12 +76,12 @@ namespace Tests
 			WriteConfig( "English", 7 );
 			Config.SourceFile = new SourceMul();
 			Assert.False( Config.Load() );
-			Assert.Equal( "C:\\Anim4\\Anim4.mul", Config.SourceFile.Anim4Mul );
-			Assert.Equal( "C:\\Anim4\\Anim4.idx", Config.SourceFile.Anim4Idx );
+			Assert.Equal( "C:\\Anim\\Anim4.mul", Config.SourceFile.Anim4Mul );
+			Assert.Equal( "C:\\Anim\\Anim4.idx", Config.SourceFile.Anim4Idx );
 
 			string written = File.ReadAllText( "config.xml" );
-			Assert.Contains( "<Anim4.mul>C:\\Anim4\\Anim4.mul</Anim4.mul>", written );
-			Assert.Contains( "<Anim4.idx>C:\\Anim4\\Anim4.idx</Anim4.idx>", written );
+			Assert.Contains( "<Anim4.mul>C:\\Anim\\Anim4.mul</Anim4.mul>", written );
+			Assert.Contains( "<Anim4.idx>C:\\Anim\\Anim4.idx</Anim4.idx>", written );
 		}
 
 		[Fact]

@@ -214,10 +214,12 @@ namespace UOAnimLibrary
 				// those paths are derived and saved.
 				if (i == 8)
 				{
-					// Replace changes every "Anim", folder names included, so "C:\\Anim\\Anim.mul"
-					// becomes "C:\\Anim4\\Anim4.mul".
-					SourceFile.Anim4Mul = SourceFile.AnimMul.Replace( "Anim", "Anim4" );
-					SourceFile.Anim4Idx = SourceFile.AnimIdx.Replace( "Anim", "Anim4" );
+					// Only the file name after the last separator is changed, so "C:\\Anim\\Anim.mul"
+					// becomes "C:\\Anim\\Anim4.mul".
+					int n = SourceFile.AnimMul.LastIndexOfAny( new char[] { '\\', '/' } ) + 1;
+					SourceFile.Anim4Mul = SourceFile.AnimMul.Substring( 0, n ) + SourceFile.AnimMul.Substring( n ).Replace( "Anim", "Anim4" );
+					n = SourceFile.AnimIdx.LastIndexOfAny( new char[] { '\\', '/' } ) + 1;
+					SourceFile.Anim4Idx = SourceFile.AnimIdx.Substring( 0, n ) + SourceFile.AnimIdx.Substring( n ).Replace( "Anim", "Anim4" );
 					Save();
 				}
 				return false;
